@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 [Serializable]
 public class Spectrum : MonoBehaviour {
-    public float[] freqData = (new float[8192]);
+    public float[] freqData = new float[8192];
     private Func<float, float> sqrt = Mathf.Sqrt;
     
     public AudioListener listener;
@@ -19,8 +19,8 @@ public class Spectrum : MonoBehaviour {
                 break;
             bandValue++;
         }
-        band = new float [(bandValue + 1)];
-        g = new GameObject [(bandValue + 1)];
+        band = new float [bandValue + 1];
+        g = new GameObject [bandValue + 1];
         for (int i = 0; (i < band.Length); i++){
             band[i] = 0;
             g[i] = GameObject.CreatePrimitive(PrimitiveType.Sphere);
